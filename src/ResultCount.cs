@@ -1,0 +1,116 @@
+using UnityEngine;
+
+/// <summary>
+/// Counts a result up at its final value per second, so each tally takes about 1 s whatever its
+/// size.
+/// </summary>
+public class ResultCount : MonoBehaviour 
+{
+
+	public enum type{score, screw, distance};
+	public type _type;
+	private tk2dTextMesh text;
+	private float count;
+	private float targerSocre;
+
+	private void Awake()
+	{
+		text = GetComponent<tk2dTextMesh>();
+	}
+	
+	// Use this for initialization
+	void Start () 
+	{
+		targerSocre = 200;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		Type();
+	}
+	
+	#region 功能函数
+
+	private void Type()
+	{
+		switch (_type)
+		{
+			
+		case type.score:
+			
+			Score();
+			
+			break;
+			
+		case type.screw:
+			
+			Screw();
+			
+			break;
+			
+		case type.distance:
+			
+			Distance();
+			
+			break;
+		}
+	}
+	
+	private void Score()
+	{
+		float score = Manager.score;
+		// This stays 0 until ResultTransform publishes it, which holds the count at 0.
+		float targter = ResultManager.score;
+		count += score * Time.deltaTime;
+		
+		if (count >= targter)
+		{
+			// The clamp makes count exactly equal to the target. ResultTransform waits for that
+			// exact equality.
+			count = targter;
+		}
+		
+		// Each 200 points counted awards one screw. For example, 1000 gives 5. A frame that
+		// crosses several thresholds awards one, and later frames catch up.
+		if (count >= targerSocre)
+		{
+			ResultManager.screwTest ++;
+			targerSocre += 200;
+			Manager.SaveScrew(1);
+		}
+		
+		text.text = count.ToString("0");
+		ResultManager.scoreTest = count;
+	}
+	
+	private void Screw()
+	{
+		float screw = ResultManager.screwTest;
+		count += screw * Time.deltaTime * Manager.score;
+		
+		if (count >= screw)
+		{
+			count = screw;
+		}
+		
+		text.text = count.ToString("0");
+	}
+	
+	private void Distance()
+	{
+		float distance = Manager.distance;
+		float targter = ResultManager.distance;
+		count += distance * Time.deltaTime;
+		
+		if (count >= targter)
+		{
+			count = targter;
+		}
+		
+		text.text = count.ToString("0") + "m";
+		ResultManager.distanceTest = count;
+	}
+
+	#endregion
+}
