@@ -146,13 +146,13 @@ public class Manager : MonoBehaviour {
 	/// adj is added and sdj subtracted before saving. SaveScrew and EditSuperBulletBigCount use the
 	/// same pair.
 	/// </summary>
-	public static void SaveCoins(int adj,int sdj)
+	public static void SaveCoins(int adj,int sdj=0)
 	{
 		allCoins += adj;
 		allCoins -= sdj;
 		PlayerPrefs.SetInt ("allCoins", allCoins);
 	}
-	public static void SaveScrew(int adj,int sdj)
+	public static void SaveScrew(int adj,int sdj=0)
 	{
 		allScrew += adj;
 		allScrew -= sdj;

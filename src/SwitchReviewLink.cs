@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class SwitchReviewLink : MonoBehaviour {
 
-	private FreeCoinsButtonSwitch reviewSwitch;
+	private FreeCoinsSwitch reviewSwitch;
 	public string free;
 	public string paid;
 	public AdManager adManager;
 
 	void Awake () {
-		// Null if this object has no FreeCoinsButtonSwitch.
-		reviewSwitch = GetComponent<FreeCoinsButtonSwitch>();
+		// Null if this object has no FreeCoinsSwitch.
+		reviewSwitch = GetComponent<FreeCoinsSwitch>();
 	}
 
 	void Start () {
