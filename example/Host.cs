@@ -11,8 +11,7 @@ public static class Host
 	{
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Scenes.Register();
-		Application.LoadLevel("Start");
-		Engine.Frame();
+		Run("load Start");
 	}
 
 	/// <summary>At the end of the input every object gets OnApplicationQuit.</summary>
@@ -26,7 +25,7 @@ public static class Host
 		string command = words[0];
 		float number = 0;
 		bool numeric = words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number);
-		if (command == "load" && words.Length == 2) { Application.LoadLevel(words[1]); Engine.Frame(); }
+		if (command == "load" && words.Length == 2) Load(words[1]);
 		else if (command == "wait" && numeric) { for (int i = 0; i < Math.Round(number * 60); i++) Engine.Frame(); }
 		else if (command == "click" && words.Length == 3) Click(words[1], words[2]);
 		else if (command == "drag" && numeric) Drag(number);
@@ -34,6 +33,14 @@ public static class Host
 		else if (command == "seed" && numeric) UnityEngine.Random.seed = (int)number;
 		else if (command == "show" && words.Length <= 2) Console.WriteLine(words.Length == 1 ? Figures() : Show(words[1]));
 		else Console.WriteLine("unknown command: " + string.Join(" ", words));
+	}
+
+	/// <summary>The scene is replaced at the end of a frame, then plays its first frame.</summary>
+	static void Load(string scene)
+	{
+		Application.LoadLevel(scene);
+		Engine.Frame();
+		Engine.Frame();
 	}
 
 	/// <summary>The active object of that name first, else an inactive one.</summary>
