@@ -111,7 +111,7 @@ public static partial class Scenes
 			Text("Screw" + k + "Price", screw);
 			var price = Add<ScrewButtonSwitch>(screw);
 			price._type = (ScrewButtonSwitch.type)(k - 2);
-			price.targerCoin = 100 * (k - 1);
+			price.targerCoin = 150 * (k - 1);
 			price.buttonSprite = Sliced("Screw" + k + "Ground", screw, "Button01");
 		}
 
@@ -204,11 +204,11 @@ public static partial class Scenes
 		var infos = Infos();
 
 		// Pause panel; its buttons send their messages up to it.
-		var pause = Go("PasuePanel", null, 0, 60);
-		Button("PauseButton", pause, 16, -28, 4, 4);
+		var pause = Go("PasuePanel", null, 0, -60);
+		Button("PauseButton", pause, 16, 92, 4, 4);
 		Button("ResumeButton", pause, 0, 4, 10, 4);
 		var pasue = Add<PasueTransform>(pause);
-		pasue.easeType = iTween.EaseType.easeOutBack;
+		pasue.easeType = iTween.EaseType.easeOutSine;
 		pasue.time = 0.3f;
 		pasue.adManager = ad;
 		pasue.pasueText = Text("PasueText", pause, "Paused", 0, 10).gameObject;

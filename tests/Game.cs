@@ -11,7 +11,7 @@ using Xunit;
 /// <summary>Plays the example as a new user on a new save: the same scenes and commands.</summary>
 static class Game
 {
-	/// <summary>A new save and a new program: no saved values, the game's static fields cleared, the Start scene.</summary>
+	/// <summary>A new save and a new program: no saved values, the game's static fields cleared, a fixed seed, the Start scene.</summary>
 	public static void NewSave()
 	{
 		Application.LoadLevel("none");
@@ -22,6 +22,7 @@ static class Game
 				field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
 		AudioListener.pause = false;
 		Application.systemLanguage = SystemLanguage.English;
+		UnityEngine.Random.seed = 1;
 		Host.Start();
 	}
 

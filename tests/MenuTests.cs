@@ -229,11 +229,13 @@ public class MenuTests
 	public void ASavedCountdownResumesOnTheNextLaunch()
 	{
 		Menu("key t");
-		var then = DateTime.Now.AddMinutes(-10);
+		var now = DateTime.Now;
+		var then = now.TimeOfDay.TotalMinutes >= 10 ? now.AddMinutes(-10) : now;
 		foreach (var (key, value) in new[] { ("test", 1), ("minute", then.Minute), ("hour", then.Hour), ("day", then.Day), ("mouth", then.Month), ("year", then.Year) })
 			PlayerPrefs.SetInt(key, value);
 		Game.Do("load Start", "load Menu", "wait 0.1");
-		Assert.StartsWith("19:", Game.Text("CountDown"));
+		int left = 29 - (int)Math.Round((now - then).TotalMinutes);
+		Assert.Matches("^(" + left + "|" + (left - 1) + "):", Game.Text("CountDown"));
 		Assert.True(Game.Active("LowPowerInfo"));
 		PlayerPrefs.SetInt("year", then.Year - 1);
 		Game.Do("load Start", "load Menu", "wait 1");
