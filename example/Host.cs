@@ -109,8 +109,9 @@ public static class Host
 
 	static void Parts(GameObject go, StringBuilder text)
 	{
-		foreach (var sprite in go.GetComponents<tk2dBaseSprite>()) text.Append(" | " + go.name + " sprite=" + sprite.spriteName + " color=" + sprite.color);
-		foreach (var mesh in go.GetComponents<tk2dTextMesh>()) text.Append(" | " + go.name + " text=\"" + mesh.text + "\" color=" + mesh.color);
+		string name = go.name + (go.activeInHierarchy ? "" : " (inactive)");
+		foreach (var sprite in go.GetComponents<tk2dBaseSprite>()) text.Append(" | " + name + " sprite=" + sprite.spriteName + " color=" + sprite.color);
+		foreach (var mesh in go.GetComponents<tk2dTextMesh>()) text.Append(" | " + name + " text=\"" + mesh.text + "\" color=" + mesh.color);
 		for (int i = 0; i < go.transform.childCount; i++) Parts(go.transform.GetChild(i).gameObject, text);
 	}
 }
