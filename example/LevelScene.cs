@@ -52,13 +52,13 @@ public static partial class Scenes
 		var big = Bullet("SuperBulletBig", "SuperBulletBig", 40, 6, bulletBoom, b => { b.isSuperBullet = true; b.isSuperBulletBig = true; b.power = 100; b.speed = 40; });
 		var super = Bullet("SuperBullet", "Bullet", 1, 2, bulletBoom, b => { b.isSuperBullet = true; b.isFrezen = true; b.power = 20; });
 		var helperBullets = new Transform[8];
-		var kinds = new[] { 0, 1, 2, 3, 4, -1, 5, 6 };
 		for (int n = 1; n <= 7; n++)
 		{
 			if (n == 5) continue;
 			string name = "SmallBullet0" + n;
 			helperBullets[n] = Bullet(name, "Bullet", 0.5f, 1, bulletBoom, b => { b.isSmallBullet = true; b.bulletName = name + "_"; b.power = 4; b.powerPerLevel = 1; b.speed = 50; });
-			Add<BulletLevelSwitch>(helperBullets[n].gameObject)._type = (BulletLevelSwitch.type)(kinds[n] - 1);
+			// BulletLevelSwitch has no kind for helper 5, which has no gun.
+			Add<BulletLevelSwitch>(helperBullets[n].gameObject)._type = (BulletLevelSwitch.type)(n < 5 ? n - 1 : n - 2);
 		}
 
 		var ziBaoBoom = Prefab("ZiBaoBoom");
