@@ -45,7 +45,7 @@ namespace UnityEngine
 			clock += FrameStep;
 			foreach (var c in Live())
 			{
-				if (!c.started && c.awoken && c is Behaviour b && b.enabled && c.go.activeInHierarchy && !c.destroyed)
+				if (!c.started && c.awoken && Enabled(c))
 				{
 					c.started = true;
 					Call(c, "Start");
@@ -79,10 +79,13 @@ namespace UnityEngine
 			return list;
 		}
 
-		static bool Runs(Component c)
+		/// <summary>An enabled Behaviour on an active object, checked when it is called.</summary>
+		static bool Enabled(Component c)
 		{
-			return c.started && !c.destroyed && ((Behaviour)c).enabled && c.go.activeInHierarchy;
+			return c is Behaviour b && b.enabled && !c.destroyed && c.go.activeInHierarchy;
 		}
+
+		static bool Runs(Component c) { return c.started && Enabled(c); }
 
 		static void Load()
 		{
@@ -123,10 +126,14 @@ namespace UnityEngine
 
 		internal static void Sleep(GameObject go)
 		{
-			foreach (var c in go.components.ToArray())
-				if (c.enabledCalled) { c.enabledCalled = false; Call(c, "OnDisable"); }
+			foreach (var c in go.components.ToArray()) Disable(c);
 			foreach (var t in go.transform.children.ToArray())
 				if (t.go.activeSelf) Sleep(t.go);
+		}
+
+		internal static void Disable(Component c)
+		{
+			if (c.enabledCalled) { c.enabledCalled = false; Call(c, "OnDisable"); }
 		}
 
 		/// <summary>Calls a method by name whatever its access, as Unity does; false when there is none.</summary>
@@ -211,7 +218,7 @@ namespace UnityEngine
 			}
 			else if (obj is Component c)
 			{
-				if (c.enabledCalled) { c.enabledCalled = false; Engine.Call(c, "OnDisable"); }
+				Engine.Disable(c);
 				if (c.awoken) Engine.Call(c, "OnDestroy");
 				c.go.components.Remove(c);
 				c.destroyed = true;

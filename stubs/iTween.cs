@@ -16,7 +16,7 @@ public class iTween : MonoBehaviour
 	Hashtable args;
 	bool running, x, y, z;
 	float time, delay, elapsed;
-	Vector3 from, to, rest;
+	Vector3 from, to;
 
 	public static Hashtable Hash(params object[] pairs)
 	{
@@ -81,7 +81,7 @@ public class iTween : MonoBehaviour
 	{
 		running = true;
 		elapsed = 0;
-		from = rest = Value;
+		from = Value;
 		string key = kind == "scale" ? "scale" : "position";
 		to = kind == "punch" || kind == "shake" ? new Vector3(Number(args, "x", 0), Number(args, "y", 0), 0) : Aim(from, args, key);
 		bool whole = args.ContainsKey(key);
@@ -92,7 +92,7 @@ public class iTween : MonoBehaviour
 
 	void Restore()
 	{
-		if (running && (kind == "punch" || kind == "shake")) Value = rest;
+		if (running && (kind == "punch" || kind == "shake")) Value = from;
 	}
 
 	void Update()
@@ -109,20 +109,25 @@ public class iTween : MonoBehaviour
 		{
 			float fade = 1 - t;
 			float wave = kind == "punch" ? (float)Math.Sin(t * Math.PI * 4) : UnityEngine.Random.Range(-1f, 1f);
-			Value = t >= 1 ? rest : rest + new Vector3(to.x * wave * fade, to.y * wave * fade, 0);
+			Value = t >= 1 ? from : from + new Vector3(to.x * wave * fade, to.y * wave * fade, 0);
 			if (t >= 1) Destroy(this);
 			return;
 		}
 		float e = Ease(args.ContainsKey("easetype") ? (EaseType)args["easetype"] : EaseType.linear, t);
-		var now = Value;
-		var step = t >= 1 ? to : from + (to - from) * e;
-		Value = new Vector3(x ? step.x : now.x, y ? step.y : now.y, z ? step.z : now.z);
+		Value = Masked(t >= 1 ? to : from + (to - from) * e);
 		if (t < 1) return;
 		var loop = args.ContainsKey("looptype") ? (LoopType)args["looptype"] : LoopType.none;
 		if (loop == LoopType.none) { Destroy(this); return; }
 		if (loop == LoopType.pingPong) { var back = from; from = to; to = back; }
-		else Value = new Vector3(x ? from.x : now.x, y ? from.y : now.y, z ? from.z : now.z);
+		else Value = Masked(from);
 		elapsed = 0;
+	}
+
+	/// <summary>The axes the tween was given take the value; the others stay as they are.</summary>
+	Vector3 Masked(Vector3 value)
+	{
+		var now = Value;
+		return new Vector3(x ? value.x : now.x, y ? value.y : now.y, z ? value.z : now.z);
 	}
 
 	static float Ease(EaseType ease, float t)
