@@ -44,7 +44,7 @@ public static class Host
 	}
 
 	/// <summary>The active object of that name first, else an inactive one.</summary>
-	static GameObject Named(string name)
+	public static GameObject Named(string name)
 	{
 		var all = Engine.Objects.Where(o => o.name == name).ToArray();
 		return all.FirstOrDefault(o => o.activeInHierarchy) ?? all.FirstOrDefault();

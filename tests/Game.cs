@@ -46,7 +46,7 @@ static class Game
 
 	public static GameObject Find(string name)
 	{
-		return Engine.Objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).First();
+		return Host.Named(name) ?? throw new ArgumentException("no object " + name);
 	}
 
 	public static T Get<T>(string name) where T : Component { return Find(name).GetComponent<T>(); }
