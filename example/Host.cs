@@ -10,6 +10,8 @@ public static class Host
 	public static void Start()
 	{
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+		// The game's physics setting: a pickup pushed up by CoinsDrop / ItemsDrop falls back through the ship's row.
+		Physics.gravity = new Vector3(0, -50, 0);
 		Scenes.Register();
 		Run("load Start");
 	}

@@ -160,7 +160,7 @@ namespace UnityEngine
 			{
 				if (c is Rigidbody body && !body.destroyed)
 				{
-					if (body.useGravity) body.velocity.y -= 9.81f * dt;
+					if (body.useGravity) body.velocity += UnityEngine.Physics.gravity * dt;
 					c.transform.position += body.velocity * dt;
 				}
 				if (c is Collider col && col.enabled) colliders.Add(col);
@@ -541,7 +541,7 @@ namespace UnityEngine
 	[Flags]
 	public enum RigidbodyConstraints { None = 0, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64 }
 
-	/// <summary>Falls at 9.81 units/s² with useGravity; AddForce adds force × step / mass to the velocity.</summary>
+	/// <summary>Accelerates by Physics.gravity with useGravity; AddForce adds force × step / mass to the velocity.</summary>
 	public class Rigidbody : Component
 	{
 		public bool useGravity = true;
@@ -549,6 +549,12 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public RigidbodyConstraints constraints;
 		public void AddForce(float x, float y, float z) { velocity += new Vector3(x, y, z) * (Engine.FixedStep / mass); }
+	}
+
+	/// <summary>The project's physics setting: gravity, (0, -9.81, 0) unless set.</summary>
+	public static class Physics
+	{
+		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 	}
 
 	public class Camera : Behaviour

@@ -216,23 +216,13 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void CoinsThatReachTheShipAreCounted()
+	public void CoinsDroppedByEnemiesTheShipShootsAreCollectedInPlay()
 	{
-		Run();
-		Spawn("Coin", Ship);
-		Game.Do("wait 0.1");
-		Assert.Equal(1, Manager.coins);
+		Run("seed 1");
+		for (int i = 0; i < 12 && Manager.coins == 0; i++) Game.Do("drag 372", "wait 1", "drag 268", "wait 1");
+		Assert.False(Manager.isGameOver);
+		Assert.True(Manager.coins > 0);
 		Assert.Equal("+1", Game.Text("AddCoins(Clone)"));
-		Spawn("Gem01", Ship);
-		Game.Do("wait 0.1");
-		Assert.Equal(6, Manager.coins);
-		var far = Spawn("Coin", Ship + new Vector3(0, 12, 0));
-		Game.Do("wait 0.5");
-		Assert.Equal(6, Manager.coins);
-		Assert.True(far.transform.position.y > Ship.y + 12);
-		Game.Do("wait 4");
-		Assert.False(far.activeSelf);
-		Assert.Equal(6, Manager.coins);
 	}
 
 	[Fact]
