@@ -200,7 +200,7 @@ public static partial class Scenes
 
 		var black = Go("BlackGround");
 		Sliced("BlackSprite", black, "Black").color = new Color(0, 0, 0, 0);
-		Add<BlackGround>(black).speed = 3;
+		Add<BlackGround>(black).speed = 5;
 		var infos = Infos();
 
 		// Pause panel; its buttons send their messages up to it.

@@ -171,7 +171,7 @@ public static partial class Scenes
 		second.targerCount = 3000;
 		second.group01 = Sprite("SlotLock", slotLock, "Lock").gameObject;
 		second.group02Button = right;
-		var lockButton = Button("LockButton", slotLock, 0, -4, 6, 3);
+		var lockButton = Button("LockButton", second.group01, 0, -4, 6, 3);
 		second.buttonGround = Sliced("LockGround", lockButton, "Button02").gameObject;
 		second.countText = Text("LockPrice", lockButton).gameObject;
 	}

@@ -218,6 +218,7 @@ public class AddBatteryPower : MonoBehaviour {
             state = 2;
             superBullet -= 1;
             PlayerPrefs.SetInt("battery", superBullet);
+            Manager.battery = superBullet;
             s_powerEditor.SetActiveFalse();
         }
         else

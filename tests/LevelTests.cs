@@ -348,6 +348,8 @@ public class LevelTests
 		Assert.True(Game.Get<tk2dUICamera>("Camera01").enabled);
 		Assert.Equal(-60, Game.Find("PasuePanel").transform.position.y);
 		Assert.True(Manager.distance > distance);
+		Game.Do("wait 1");
+		Assert.Equal(0, Game.Get<tk2dSlicedSprite>("BlackSprite").color.a);
 	}
 
 	/// <summary>An enemy on the ship: the last life ends the run.</summary>

@@ -193,6 +193,7 @@ public class MenuTests
 		Assert.Equal(1, PlayerPrefs.GetInt("group02Lock"));
 		Assert.Equal(7000, Manager.allCoins);
 		Assert.False(Game.Active("SlotLock"));
+		Assert.Contains("LockButton takes no tap now", Game.Printed("click LockButton Click"));
 		Game.Do("click SlotRight Click", "wait 0.5", "click Helper03 Click", "wait 0.5");
 		Assert.Equal(3, PlayerPrefs.GetInt("group02"));
 	}
@@ -215,6 +216,7 @@ public class MenuTests
 		Assert.Equal(100, Manager.power);
 		Assert.Equal(100, PlayerPrefs.GetFloat("power"));
 		Assert.Equal(0, PlayerPrefs.GetInt("battery"));
+		Assert.Equal("0", Game.Text("BatteryLabel"));
 		Assert.Equal(0, PlayerPrefs.GetInt("test"));
 		Assert.False(Game.Active("PowerEditorGroup"));
 
