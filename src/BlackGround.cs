@@ -35,7 +35,7 @@ public class BlackGround : MonoBehaviour {
 	}
 	/// <summary>
 	/// Fades in on game over or pause. On game over it stays opaque. On pause it waits in state 2
-	/// until the pause flag clears, then fades out.
+	/// until the pause flag clears, then fades out (at once if it cleared during the fade-in).
 	/// </summary>
 	void None()
 	{
@@ -51,7 +51,7 @@ public class BlackGround : MonoBehaviour {
 		op += speed * Time.deltaTime;
 		if (op >= 1) {
 			op = 1;
-			if(Manager.isPasue==true){
+			if(Manager.isPasue==true || Manager.isGameOver==false){
 				state=2;
 			}
 		}

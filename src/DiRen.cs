@@ -141,6 +141,7 @@ public class DiRen : MonoBehaviour {
 			pool.Despawn(myTransform);
 			
 			hp = hpMax;
+			state = 0;
 		}
 
 		

@@ -146,14 +146,13 @@ public class ItemButton : MonoBehaviour {
 		void ButtonSpriteSwitch ()
 		{
 			if (isCoin) {
-				// This is a strict less-than, so a price equal to the stock shows as unaffordable.
-				if (targerCount < Manager.allCoins) {
+				if (targerCount <= Manager.allCoins) {
 					s_buttonGround.SetSprite ("Button01");
 				} else {
 					s_buttonGround.SetSprite ("Button02");
 				}
 			} else {
-				if (targerCount < Manager.allScrew) {
+				if (targerCount <= Manager.allScrew) {
 					s_buttonGround.SetSprite ("Button01");
 				} else {
 					s_buttonGround.SetSprite ("Button02");
@@ -165,7 +164,13 @@ public class ItemButton : MonoBehaviour {
 		void Click ()
 		{
 			if (isCoin) {
-				if (targerCount < Manager.allCoins) {
+				if (targerCount <= Manager.allCoins) {
+					ClickType ();
+				} else {
+					s_areYouSure._type = AreYouSure.type.notEnough;
+				}
+			} else {
+				if (targerCount <= Manager.allScrew) {
 					ClickType ();
 				} else {
 					s_areYouSure._type = AreYouSure.type.notEnough;

@@ -87,7 +87,7 @@ public class ResultCount : MonoBehaviour
 	private void Screw()
 	{
 		float screw = ResultManager.screwTest;
-		count += screw * Time.deltaTime * Manager.score;
+		count += screw * Time.deltaTime;
 		
 		if (count >= screw)
 		{

@@ -105,10 +105,9 @@ public class ResultTransform : MonoBehaviour
 				                                      "time", 0.5f,
 				                                      "easetype", easeType));
 				Manager.SavePower();
+				Adunion4Unity.Instance.showInterstitialAd("gamegift");
 				state = 1;
 			}
-
-			Adunion4Unity.Instance.showInterstitialAd("gamegift");
 		}
 	}
 	

@@ -112,13 +112,12 @@ public class SmallPlayerButton : MonoBehaviour {
 
 	void ButtonSpriteSwitch(){
 		if(isCoin == true){
-			// Strictly less than: a balance equal to the cost shows Button02.
-			if(targerCount < Manager.allCoins)
+			if(targerCount <= Manager.allCoins)
 				s_buttonGround01.SetSprite("Button01");
 			else
 				s_buttonGround01.SetSprite("Button02");
 		}else{
-			if(targerCount < Manager.allScrew)
+			if(targerCount <= Manager.allScrew)
 				s_buttonGround02.SetSprite("Button01");
 			else
 				s_buttonGround02.SetSprite("Button02");
@@ -131,13 +130,13 @@ public class SmallPlayerButton : MonoBehaviour {
 	/// </summary>
 	void Click(){
 		if(isCoin == true){
-			if(targerCount < Manager.allCoins){
+			if(targerCount <= Manager.allCoins){
 				ClickType();
 			}else{
 				s_areYouSure._type = AreYouSure.type.notEnough;
 			}
 		}else{
-			if(targerCount < Manager.allScrew){
+			if(targerCount <= Manager.allScrew){
 				ClickType();
 			}else{
 				s_areYouSure._type = AreYouSure.type.notEnough;

@@ -350,6 +350,10 @@ public class LevelTests
 		Assert.True(Manager.distance > distance);
 		Game.Do("wait 1");
 		Assert.Equal(0, Game.Get<tk2dSlicedSprite>("BlackSprite").color.a);
+
+		// Resumed before the cover is opaque: it still fades out.
+		Game.Do("click PauseButton IsPasue", "wait 0.05", "click ResumeButton UnPasue", "wait 1");
+		Assert.Equal(0, Game.Get<tk2dSlicedSprite>("BlackSprite").color.a);
 	}
 
 	/// <summary>An enemy on the ship: the last life ends the run.</summary>
@@ -376,7 +380,7 @@ public class LevelTests
 		Assert.Equal(distance, PlayerPrefs.GetFloat("bestDistance"), 1);
 		Assert.True(Game.Active("Cup"));
 		Assert.Contains("[leaderboard] score reported: " + (int)Manager.distance, printed);
-		Assert.Contains("[ad] interstitial ad: gamegift", printed);
+		Assert.Single(printed.Split('\n'), line => line.Contains("[ad] interstitial ad: gamegift"));
 		Assert.True(Game.Active("AllMoney") && Game.Active("ResultButtons"));
 		Assert.False(Game.Active("AddScrew"));
 		Assert.False(Game.Get<BoxCollider>("Player01").enabled);

@@ -135,13 +135,13 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ShopItemsStopAtTheirTopLevelAndAPriceEqualToTheCoinsIsNotEnough()
+	public void ShopItemsStopAtTheirTopLevelAndAPriceAboveTheCoinsIsNotEnough()
 	{
 		Menu();
 		PlayerPrefs.SetInt("superBulletLevel", 5);
 		PlayerPrefs.SetFloat("superBulletTimeMax", 35);
 		PlayerPrefs.SetInt("scoreLevelMax", 3);
-		PlayerPrefs.SetInt("allCoins", 100);
+		PlayerPrefs.SetInt("allCoins", 99);
 		Game.Do("load Start", "load Menu", "click ShopButton ShopButton", "wait 0.5", "click ItemTab OnItemClick");
 		Assert.Equal("Max", Game.Text("SuperBulletNext"));
 		Assert.Equal("35s", Game.Text("SuperBulletCount"));
@@ -150,7 +150,7 @@ public class MenuTests
 		Assert.Equal("Button02", Game.Get<tk2dSlicedSprite>("SpeedUpGround").spriteName);
 		Game.Do("click SpeedUpButton Click", "wait 0.5", "click OkButton OkButton", "wait 0.5");
 		Assert.Equal(0, SkillManager.speedUpLevel);
-		Assert.Equal(100, Manager.allCoins);
+		Assert.Equal(99, Manager.allCoins);
 	}
 
 	[Fact]
