@@ -26,7 +26,7 @@ public class AddCoins : MonoBehaviour {
 	void OnEnable(){
 		state=0;
 		// The popup is spawned with the spinning coin's rotation, so it is straightened here.
-		myTransform.localRotation = new Quaternion(0,0,0,1);
+		myTransform.localRotation = Quaternion.identity;
 	}
 	// Use this for initialization
 	void Start () {

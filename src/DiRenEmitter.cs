@@ -106,7 +106,7 @@ public class DiRenEmitter : MonoBehaviour {
 		//当前难度
 		int diLevel = Manager.distanceLevel;
 		//实例化空的四元数旋转
-		Quaternion noneQ = new Quaternion(0,0,0,1);
+		Quaternion noneQ = Quaternion.identity;
 		//如果当前在第一级难度，就按顺序生成
 		if(diLevel==0){
 			//生成在六个点的地人
@@ -189,7 +189,7 @@ public class DiRenEmitter : MonoBehaviour {
 		// Above level 5 the previous level's enemy is used, as in the normal branch.
 		if(diLevel>5){diLevel--;}
 		//实例化空的四元数旋转
-		Quaternion noneQ = new Quaternion(0,0,0,1);
+		Quaternion noneQ = Quaternion.identity;
 		// Slot 0 holds the special unit and slots 1-5 hold current-level enemies.
 		pool.Spawn(ziBao,emitters[0].position,noneQ);
 		pool.Spawn(diRens[diLevel],emitters[1].position,noneQ);
@@ -205,7 +205,7 @@ public class DiRenEmitter : MonoBehaviour {
 		int diLevel = Manager.distanceLevel;
 		if(diLevel>5){diLevel--;}
 		//实例化空的四元数旋转
-		Quaternion noneQ = new Quaternion(0,0,0,1);
+		Quaternion noneQ = Quaternion.identity;
 		pool.Spawn(box,emitters[0].position,noneQ);
 		pool.Spawn(diRens[diLevel],emitters[1].position,noneQ);
 		pool.Spawn(diRens[diLevel],emitters[2].position,noneQ);
