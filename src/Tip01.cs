@@ -64,7 +64,7 @@ public class Tip01 : MonoBehaviour {
 	{
 		float x=player.transform.position.x;
 		iTween.MoveUpdate (gameObject, iTween.Hash ("x", x, "time", 0.3f, "easetype",iTween.EaseType.easeInSine));
-		if (Input.GetMouseButtonUp (0)||Input.touchCount==0) {
+		if (!Input.GetMouseButton (0)&&Input.touchCount==0) {
 			state = 1;
 			ani.enabled=true;
 		}

@@ -605,6 +605,8 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static bool GetKeyDown(string key) { return Engine.keys.Contains(key); }
+		/// <summary>As on a phone, a held touch counts as the left button held.</summary>
+		public static bool GetMouseButton(int button) { return button == 0 && Engine.touches > 0; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && Engine.mouseDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && Engine.mouseUp; }
 		public static int touchCount => Engine.touches;
