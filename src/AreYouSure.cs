@@ -223,7 +223,7 @@ public class AreYouSure : MonoBehaviour {
 
     void Magnet()
     {
-        SkillManager.MangetLevelUp();
+        SkillManager.MagnetLevelUp();
         int count = targerCount;
         Manager.SaveCoins(0, count);
         Manager.isClick = true;

@@ -11,14 +11,14 @@ public class DaoDan : MonoBehaviour
 	public GameObject diRenSprite;
 
 	private GameObject mainCamera;
-	private CameraNoise nosie; 
+	private CameraNoise noise; 
 	public GameObject baoZha;
 
 
 
 	void Awake(){
 		mainCamera = GameObject.Find("Main Camera");
-		nosie = mainCamera.GetComponent<CameraNoise>();
+		noise = mainCamera.GetComponent<CameraNoise>();
 
 		myTransform = transform;
 
@@ -58,7 +58,7 @@ public class DaoDan : MonoBehaviour
 		// Hits count only while speed-up is off.
 		if(other.CompareTag("Player") && SkillManager.speedUp == 0){
 
-			nosie.StartNoise();
+			noise.StartNoise();
 
 			// With more than one life the missile explodes. On the last life it stops and the game
 			// ends. SubLives runs in both cases.

@@ -54,7 +54,7 @@ public class DiRen : MonoBehaviour {
 
 
 	private GameObject mainCamera;
-	private CameraNoise nosie;
+	private CameraNoise noise;
 
 	private bool isHurt;
 
@@ -83,7 +83,7 @@ public class DiRen : MonoBehaviour {
 
 		// The scene needs "Main Camera" carrying CameraNoise.
 		mainCamera = GameObject.Find("Main Camera");
-		nosie = mainCamera.GetComponent<CameraNoise>();
+		noise = mainCamera.GetComponent<CameraNoise>();
 
 	}
 	
@@ -391,7 +391,7 @@ public class DiRen : MonoBehaviour {
 		if(other.CompareTag("Player") && SkillManager.speedUp == 0){
 
 
-			nosie.StartNoise();
+			noise.StartNoise();
 
 			// With more than one life the enemy is removed. On the last life it stops and the game
 			// ends. SubLives runs in both cases.

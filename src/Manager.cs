@@ -73,7 +73,7 @@ public class Manager : MonoBehaviour {
 	}
 
 
-	public static void GmaeIsStart()
+	public static void GameIsStart()
 	{
 		isStart = true;
 		Debug.Log ("Gmae is start now!");

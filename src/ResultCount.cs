@@ -11,7 +11,7 @@ public class ResultCount : MonoBehaviour
 	public type _type;
 	private tk2dTextMesh text;
 	private float count;
-	private float targerSocre;
+	private float targerScore;
 
 	private void Awake()
 	{
@@ -21,7 +21,7 @@ public class ResultCount : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		targerSocre = 200;
+		targerScore = 200;
 	}
 	
 	// Update is called once per frame
@@ -61,22 +61,22 @@ public class ResultCount : MonoBehaviour
 	{
 		float score = Manager.score;
 		// This stays 0 until ResultTransform publishes it, which holds the count at 0.
-		float targter = ResultManager.score;
+		float targer = ResultManager.score;
 		count += score * Time.deltaTime;
 		
-		if (count >= targter)
+		if (count >= targer)
 		{
 			// The clamp makes count exactly equal to the target. ResultTransform waits for that
 			// exact equality.
-			count = targter;
+			count = targer;
 		}
 		
 		// Each 200 points counted awards one screw. For example, 1000 gives 5. A frame that
 		// crosses several thresholds awards one, and later frames catch up.
-		if (count >= targerSocre)
+		if (count >= targerScore)
 		{
 			ResultManager.screwTest ++;
-			targerSocre += 200;
+			targerScore += 200;
 			Manager.SaveScrew(1);
 		}
 		
@@ -100,12 +100,12 @@ public class ResultCount : MonoBehaviour
 	private void Distance()
 	{
 		float distance = Manager.distance;
-		float targter = ResultManager.distance;
+		float targer = ResultManager.distance;
 		count += distance * Time.deltaTime;
 		
-		if (count >= targter)
+		if (count >= targer)
 		{
-			count = targter;
+			count = targer;
 		}
 		
 		text.text = count.ToString("0") + "m";

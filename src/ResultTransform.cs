@@ -14,13 +14,13 @@ public class ResultTransform : MonoBehaviour
 	public Transform distanceTransform;
 	public GameObject group01;
 	private GameObject uiManager;
-	private UIManager s_uiMnager;
+	private UIManager s_uiManager;
 	
 	private void Awake()
 	{
 		group01.SetActive(false);
 		uiManager = GameObject.Find("UIManager");
-		s_uiMnager = uiManager.GetComponent<UIManager>();
+		s_uiManager = uiManager.GetComponent<UIManager>();
 	}
 	
 	// Use this for initialization
@@ -94,7 +94,7 @@ public class ResultTransform : MonoBehaviour
 		if (Manager.isGameOver)
 		{
 			// These calls repeat every frame until the 0.2 s delay passes.
-			s_uiMnager.SetCamera(2);
+			s_uiManager.SetCamera(2);
 			group01.SetActive(true);
 			time += Time.deltaTime;
 			

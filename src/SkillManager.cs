@@ -71,7 +71,7 @@ public class SkillManager : MonoBehaviour {
 		scoreLevelMax += 1;
 		PlayerPrefs.SetInt ("scoreLevelMax",scoreLevelMax);
 	}
-	public static void MangetLevelUp()
+	public static void MagnetLevelUp()
 	{
 		magnetLevel+=1;
 		PlayerPrefs.SetInt ("magnetLevel",magnetLevel);

@@ -81,7 +81,7 @@ public class SpeedUpSet : MonoBehaviour
 			}
 			else
 			{
-				Manager.GmaeIsStart();
+				Manager.GameIsStart();
 			}
 
 			state = 1;
