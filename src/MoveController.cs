@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Move controller.写
+/// Move controller.
 /// </summary>
 public class MoveController : MonoBehaviour 
 {

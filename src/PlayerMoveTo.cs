@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Player move to.写
+/// Player move to.
 /// </summary>
 public class PlayerMoveTo : MonoBehaviour 
 {
