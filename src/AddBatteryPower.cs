@@ -211,14 +211,14 @@ public class AddBatteryPower : MonoBehaviour {
     /// </summary>
     void Battery()
     {
-        int superBullet = PlayerPrefs.GetInt("battery");
+        int battery = PlayerPrefs.GetInt("battery");
 
-        if (superBullet > 0)
+        if (battery > 0)
         {
             state = 2;
-            superBullet -= 1;
-            PlayerPrefs.SetInt("battery", superBullet);
-            Manager.battery = superBullet;
+            battery -= 1;
+            PlayerPrefs.SetInt("battery", battery);
+            Manager.battery = battery;
             s_powerEditor.SetActiveFalse();
         }
         else

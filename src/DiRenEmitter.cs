@@ -123,45 +123,45 @@ public class DiRenEmitter : MonoBehaviour {
 			int baseLevel = Manager.DiRenTimes;
 			//算出6次生成还有多少次生成的是前面的
 			//如果以生成了当前地人10个，就剩下-4
-			int sj = 6-baseLevel;
+			int currentCount = 6-baseLevel;
 			//如果小于0，说明已经生成了超过6个当前等级的地人，剩下6个就是
 			//前一级的地人
 			//产生次数只消耗一级
-			if(sj>0){
+			if(currentCount>0){
 			pool.Spawn(diRens[diLevel],emitters[0].position,noneQ);
-				sj--;
+				currentCount--;
 			}else{
 			pool.Spawn(diRens[diLevel-1],emitters[0].position,noneQ);
 			}
 			//同上但是只会消耗一级
-			if(sj>0){
+			if(currentCount>0){
 			pool.Spawn(diRens[diLevel],emitters[1].position,noneQ);
-				sj--;
+				currentCount--;
 			}else{
 			pool.Spawn(diRens[diLevel-1],emitters[1].position,noneQ);
 			}
 			//经上同理==========================================================
-			if(sj>0){
+			if(currentCount>0){
 			pool.Spawn(diRens[diLevel],emitters[2].position,noneQ);
-				sj--;
+				currentCount--;
 			}else{
 			pool.Spawn(diRens[diLevel-1],emitters[2].position,noneQ);
 			}
-			if(sj>0){
+			if(currentCount>0){
 			pool.Spawn(diRens[diLevel],emitters[3].position,noneQ);
-				sj--;
+				currentCount--;
 			}else{
 			pool.Spawn(diRens[diLevel-1],emitters[3].position,noneQ);
 			}
-			if(sj>0){
+			if(currentCount>0){
 			pool.Spawn(diRens[diLevel],emitters[4].position,noneQ);
-				sj--;
+				currentCount--;
 			}else{
 			pool.Spawn(diRens[diLevel-1],emitters[4].position,noneQ);
 			}
-			if(sj>0){
+			if(currentCount>0){
 			pool.Spawn(diRens[diLevel],emitters[5].position,noneQ);
-				sj--;
+				currentCount--;
 			}else{
 			pool.Spawn(diRens[diLevel-1],emitters[5].position,noneQ);
 			}

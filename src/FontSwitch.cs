@@ -21,13 +21,13 @@ public class FontSwitch : MonoBehaviour {
 
 
 	
-	int date = PlayerPrefs.GetInt ("font");
+	int font = PlayerPrefs.GetInt ("font");
 
 
 
 		// Only 0, which is also what an unset key reads as, selects English. Any other value
 		// selects Chinese.
-		if (date == 0) {
+		if (font == 0) {
 						text.font = englishDate;
 						text.text = english;
 				} else {

@@ -73,9 +73,9 @@ public class SmallPlayerManager : MonoBehaviour {
     /// </summary>
     public static void SmallPlayerLevelUp(string name)
     {
-        int a = PlayerPrefs.GetInt(name);
-        a += 1;
-        PlayerPrefs.SetInt(name, a);
+        int level = PlayerPrefs.GetInt(name);
+        level += 1;
+        PlayerPrefs.SetInt(name, level);
     }
 
     public static void Group02Unlock()

@@ -9,8 +9,8 @@ public class TapToStart : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		Vector3 with = new Vector3(targerSize,targerSize,1);
-		iTween.ScaleTo(gameObject,iTween.Hash("scale",with,"time",targerTime,"easetype",easeType,"looptype",iTween.LoopType.pingPong));
+		Vector3 scale = new Vector3(targerSize,targerSize,1);
+		iTween.ScaleTo(gameObject,iTween.Hash("scale",scale,"time",targerTime,"easetype",easeType,"looptype",iTween.LoopType.pingPong));
 	}
 	
 	// Update is called once per frame

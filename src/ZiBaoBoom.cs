@@ -66,8 +66,8 @@ public class ZiBaoBoom: MonoBehaviour {
 		// boomX itself grows by 600 per second and is added every frame, so the width grows faster
 		// over time and depends on frame rate.
 		boomX+= 600*Time.deltaTime;
-		Vector2 fuzhi = new Vector2(boomX,0);
-		sprite.dimensions += fuzhi;
+		Vector2 growth = new Vector2(boomX,0);
+		sprite.dimensions += growth;
 		
 		//当大小在范围内时，启动碰撞器，并保证大小不会超过最大
 		//这里有一个异常值修改，用于修正自爆的范围过长
