@@ -14,10 +14,8 @@ public class AddBatteryButtonSwitch : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        float myPower = Manager.power;
-
         // Same power threshold as the start button; keep them in sync.
-        if (myPower <= 1)
+        if (Manager.power <= 1)
         {
             this.collider.enabled = true;
             sprite.SetActive(true);

@@ -170,32 +170,28 @@ public class AreYouSure : MonoBehaviour {
     void Player01Level()
     {
         PlayerManager.PlayerLevelUp(1);
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         PlayerPrefs.SetInt("TapToUpgrade", PlayerPrefs.GetInt("TapToUpgrade") + 1);
     }
 
     void Player02Level()
     {
         PlayerManager.PlayerLevelUp(2);
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         PlayerPrefs.SetInt("TapToUpgrade", PlayerPrefs.GetInt("TapToUpgrade") + 1);
     }
 
     void Player03Level()
     {
         PlayerManager.PlayerLevelUp(3);
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         PlayerPrefs.SetInt("TapToUpgrade", PlayerPrefs.GetInt("TapToUpgrade") + 1);
     }
 
     void Player04Level()
     {
         PlayerManager.PlayerLevelUp(4);
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         PlayerPrefs.SetInt("TapToUpgrade", PlayerPrefs.GetInt("TapToUpgrade") + 1);
     }
 
@@ -206,8 +202,7 @@ public class AreYouSure : MonoBehaviour {
     void ChongJiBo()
     {
         Manager.EditSuperBulletBigCount(1, 0);
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
     }
 
     /// <summary>
@@ -216,32 +211,28 @@ public class AreYouSure : MonoBehaviour {
     void SpeedUp()
     {
         SkillManager.SpeedUpLevelUp();
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
         Manager.isClick = true;
     }
 
     void Magnet()
     {
         SkillManager.MagnetLevelUp();
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
         Manager.isClick = true;
     }
 
     void SuperBullet()
     {
         SkillManager.SuperBulletLevelUp();
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
         Manager.isClick = true;
     }
 
     void ScoreLevel()
     {
         SkillManager.ScoreLevelUp();
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
         Manager.isClick = true;
         
     }
@@ -253,8 +244,7 @@ public class AreYouSure : MonoBehaviour {
     void SmallPlayer01()
     {
         SmallPlayerManager.SmallPlayerUnlock("smallPlayer01");
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
     }
 
@@ -265,104 +255,91 @@ public class AreYouSure : MonoBehaviour {
     void SmallPlayer01Level()
     {
         SmallPlayerManager.SmallPlayerLevelUp("smallPlayer01Level");
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         Manager.isClick = true;
     }
 
     void SmallPlayer02()
     {
         SmallPlayerManager.SmallPlayerUnlock("smallPlayer02");
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
     }
 
     void SmallPlayer02Level()
     {
         SmallPlayerManager.SmallPlayerLevelUp("smallPlayer02Level");
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         Manager.isClick = true;
     }
 
     void SmallPlayer03()
     {
         SmallPlayerManager.SmallPlayerUnlock("smallPlayer03");
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
     }
 
     void SmallPlayer03Level()
     {
         SmallPlayerManager.SmallPlayerLevelUp("smallPlayer03Level");
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         Manager.isClick = true;
     }
 
     void SmallPlayer04()
     {
         SmallPlayerManager.SmallPlayerUnlock("smallPlayer04");
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
     }
 
     void SmallPlayer04Level()
     {
         SmallPlayerManager.SmallPlayerLevelUp("smallPlayer04Level");
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         Manager.isClick = true;
     }
 
     void SmallPlayer05()
     {
         SmallPlayerManager.SmallPlayerUnlock("smallPlayer05");
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
     }
 
     void SmallPlayer05Level()
     {
         SmallPlayerManager.SmallPlayerLevelUp("smallPlayer05Level");
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         Manager.isClick = true;
     }
 
     void SmallPlayer06()
     {
         SmallPlayerManager.SmallPlayerUnlock("smallPlayer06");
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
     }
 
     void SmallPlayer06Level()
     {
         SmallPlayerManager.SmallPlayerLevelUp("smallPlayer06Level");
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         Manager.isClick = true;
     }
 
     void SmallPlayer07()
     {
         SmallPlayerManager.SmallPlayerUnlock("smallPlayer07");
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
     }
 
     void SmallPlayer07Level()
     {
         SmallPlayerManager.SmallPlayerLevelUp("smallPlayer07Level");
-        int count = targerCount;
-        Manager.SaveScrew(0, count);
+        Manager.SaveScrew(0, targerCount);
         Manager.isClick = true;
     }
 
@@ -372,8 +349,7 @@ public class AreYouSure : MonoBehaviour {
     void Group02Unlock()
     {
         SmallPlayerManager.Group02Unlock();
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
     }
 
     /// <summary>
@@ -381,24 +357,21 @@ public class AreYouSure : MonoBehaviour {
     /// </summary>
     void Player02()
     {
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
         PlayerPrefs.SetInt("player02", 1);
     }
 
     void Player03()
     {
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
         PlayerPrefs.SetInt("player03", 1);
     }
 
     void Player04()
     {
-        int count = targerCount;
-        Manager.SaveCoins(0, count);
+        Manager.SaveCoins(0, targerCount);
 
         PlayerPrefs.SetInt("player04", 1);
     }

@@ -26,8 +26,7 @@ public class Buttons : MonoBehaviour {
 	/// </summary>
 	void Restart()
 	{
-		float power1 = Manager.power;
-		if (power1 <= 1) {
+		if (Manager.power <= 1) {
 			infoScale.SetActiveTrue();
 			uiManager.SetCamera(3);
 			infoScale.isCamera02=true;

@@ -38,8 +38,7 @@ public class DistanceScale : MonoBehaviour {
 
 	void None()
 	{
-		float dis = distance.count;
-		if (dis >= targerDistance) {
+		if (distance.count >= targerDistance) {
 			Vector3 scale =new Vector3(1.1f,1.1f,1);
 			iTween.ScaleTo (gameObject, iTween.Hash ("scale",scale, "time", 0.25f, "easetype",easeType));
 			targerDistance+=addDistance;

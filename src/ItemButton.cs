@@ -91,11 +91,9 @@ public class ItemButton : MonoBehaviour {
 			// 300.
 			targerCount = needCount * speedUpLevel;
 			s_countText.text = targerCount.ToString ();
-
-			int speedUpLevelMax = SkillManager.speedUpLevel;
 	
 			// Level 5 is the cap for speedUp, magnet and superBullet.
-			if (speedUpLevelMax >= 5) {
+			if (SkillManager.speedUpLevel >= 5) {
 				button.SetActive(false);
 			}
 		}
@@ -105,10 +103,8 @@ public class ItemButton : MonoBehaviour {
 			int magnetLevel = SkillManager.magnetLevel + 1;
 			targerCount = needCount * magnetLevel;
 			s_countText.text = targerCount.ToString ();
-
-			int magnetLevelMax = SkillManager.magnetLevel;
 	
-			if (magnetLevelMax >= 5) {
+			if (SkillManager.magnetLevel >= 5) {
 				button.SetActive(false);
 			}
 		}
@@ -118,10 +114,8 @@ public class ItemButton : MonoBehaviour {
 			int superBulletLevel = SkillManager.superBulletLevel + 1;
 			targerCount = needCount * superBulletLevel;
 			s_countText.text = targerCount.ToString ();
-
-			int superBulletLevelMax = SkillManager.superBulletLevel;
 	
-			if (superBulletLevelMax >= 5) {
+			if (SkillManager.superBulletLevel >= 5) {
 				button.SetActive(false);
 			}
 		}
@@ -130,14 +124,11 @@ public class ItemButton : MonoBehaviour {
 		{
 			// This price uses scoreLevelMax itself, not plus one. The button hides once
 			// scoreLevelMax - 1 reaches 2, that is at scoreLevelMax 3.
-			int scoreLevelMax = SkillManager.scoreLevelMax;
-			targerCount = needCount * scoreLevelMax;
+			targerCount = needCount * SkillManager.scoreLevelMax;
 
 			s_countText.text = targerCount.ToString ();
 	
-			int scoreLevelMax02 = SkillManager.scoreLevelMax - 1;
-	
-			if (scoreLevelMax02 >= 2) {
+			if (SkillManager.scoreLevelMax - 1 >= 2) {
 				button.SetActive(false);
 			}
 		}

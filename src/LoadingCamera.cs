@@ -121,8 +121,7 @@ public class LoadingCamera : MonoBehaviour {
 
 		case type.restart:
 			// restart reloads whichever scene is currently loaded.
-			string levelName = Application.loadedLevelName;
-			Application.LoadLevel(levelName);
+			Application.LoadLevel(Application.loadedLevelName);
 		break;
 
 		case type.loadStart:

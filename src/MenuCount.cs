@@ -57,14 +57,12 @@ public class MenuCount : MonoBehaviour {
 
     void ChongJiBo()
     {
-        int myCount = Manager.superBulletBigCount;
-        text.text = myCount.ToString();
+        text.text = Manager.superBulletBigCount.ToString();
     }
 
     void SpeedUpCount()
     {
-        float myCount = SkillManager.speedUpTimeMax;
-        text.text = myCount.ToString() + "s";
+        text.text = SkillManager.speedUpTimeMax.ToString() + "s";
 
     }
 
@@ -75,9 +73,8 @@ public class MenuCount : MonoBehaviour {
     void SpeedUpNextCount()
     {
         float myCount = SkillManager.speedUpTimeMax + 1;
-        int myLevel = SkillManager.speedUpLevel;
 
-        if (myLevel >= 5)
+        if (SkillManager.speedUpLevel >= 5)
         {
             text.text = "Max";
         }
@@ -89,8 +86,7 @@ public class MenuCount : MonoBehaviour {
 
     void MagnetCount()
     {
-        float myCount = SkillManager.magnetTimeMax;
-        text.text = myCount.ToString() + "s";
+        text.text = SkillManager.magnetTimeMax.ToString() + "s";
     }
 
     void MagnetNextCount()
@@ -98,9 +94,8 @@ public class MenuCount : MonoBehaviour {
         // Magnet and super bullet add 5 s per level, e.g. 10 shows "15s"; level 5 or more shows
         // "Max".
         float myCount = SkillManager.magnetTimeMax + 5;
-        int myLevel = SkillManager.magnetLevel;
 
-        if (myLevel >= 5)
+        if (SkillManager.magnetLevel >= 5)
         {
             text.text = "Max";
         }
@@ -112,16 +107,14 @@ public class MenuCount : MonoBehaviour {
 
     void SuperBulletCount()
     {
-        float myCount = SkillManager.superBulletTimeMax;
-        text.text = myCount.ToString() + "s";
+        text.text = SkillManager.superBulletTimeMax.ToString() + "s";
     }
 
     void SuperBulletNextCount()
     {
         float myCount = SkillManager.superBulletTimeMax + 5;
-        int myLevel = SkillManager.superBulletLevel;
 
-        if (myLevel >= 5)
+        if (SkillManager.superBulletLevel >= 5)
         {
             text.text = "Max";
         }
@@ -133,8 +126,7 @@ public class MenuCount : MonoBehaviour {
 
     void BatteryCount()
     {
-        int count = PlayerPrefs.GetInt("battery");
         // Pads to two digits: 3 shows "03", while 120 stays "120".
-        text.text = count.ToString("00");
+        text.text = PlayerPrefs.GetInt("battery").ToString("00");
     }
 }

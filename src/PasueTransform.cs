@@ -32,9 +32,8 @@ public class PasueTransform : MonoBehaviour {
 	
 	void Update () {
 		State();
-		float power = Manager.power;
 		// At power 1 or below, restart is hidden and the low-power notice is shown.
-		if(power<=1){
+		if(Manager.power<=1){
 			reStartButton.SetActive(false);
 			lowPower.SetActive(true);
 		}else{

@@ -14,9 +14,8 @@ public class RestarButtonSwitch : MonoBehaviour {
 	}
 	
 	void Update () {
-		float power1 = Manager.power;
 		// Uses the same floor of 1 that Buttons.Restart checks, so the two should stay equal.
-		if (power1 <= 1) {
+		if (Manager.power <= 1) {
 			sprite.SetSprite ("X");
 			restart.SetActive(false);
 			lowPower.SetActive(true);

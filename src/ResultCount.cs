@@ -59,10 +59,9 @@ public class ResultCount : MonoBehaviour
 	
 	private void Score()
 	{
-		float score = Manager.score;
 		// This stays 0 until ResultTransform publishes it, which holds the count at 0.
 		float targer = ResultManager.score;
-		count += score * Time.deltaTime;
+		count += Manager.score * Time.deltaTime;
 		
 		if (count >= targer)
 		{
@@ -99,9 +98,8 @@ public class ResultCount : MonoBehaviour
 	
 	private void Distance()
 	{
-		float distance = Manager.distance;
 		float targer = ResultManager.distance;
-		count += distance * Time.deltaTime;
+		count += Manager.distance * Time.deltaTime;
 		
 		if (count >= targer)
 		{

@@ -81,22 +81,19 @@ public class SelectBoost : MonoBehaviour {
 	void Screw2()
 	{
 		ScrewManager.SetTargerScrew (2);
-		int adj =ScrewManager.screw2Coin;
-		Manager.SaveCoins (0, adj);
+		Manager.SaveCoins (0, ScrewManager.screw2Coin);
 		BackButton ();
 	}
 	void Screw3()
 	{
 		ScrewManager.SetTargerScrew (3);
-		int adj =ScrewManager.screw3Coin;
-		Manager.SaveCoins (0, adj);
+		Manager.SaveCoins (0, ScrewManager.screw3Coin);
 		BackButton ();
 	}
 	void Screw4()
 	{
 		ScrewManager.SetTargerScrew (4);
-		int adj =ScrewManager.screw4Coin;
-		Manager.SaveCoins (0, adj);
+		Manager.SaveCoins (0, ScrewManager.screw4Coin);
 		BackButton ();
 	}
 }

@@ -39,8 +39,7 @@ public class SmallPlayerLock : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// 0 means locked: the overlay shows and the slot button ignores taps.
-		int group02 = SmallPlayerManager.group02Lock;
-		if(group02 == 0){
+		if(SmallPlayerManager.group02Lock == 0){
 			group01.SetActive(true);
 			group02Button.collider.enabled = false;
 		}else{
@@ -48,9 +47,8 @@ public class SmallPlayerLock : MonoBehaviour {
 			group02Button.collider.enabled = true;
 		}
 
-		int coin = Manager.allCoins;
 		// Less than or equal: a balance equal to the cost counts as affordable.
-		if(targerCount <= coin){
+		if(targerCount <= Manager.allCoins){
 			s_buttonGround.SetSprite("Button01");
 		}else{
 			s_buttonGround.SetSprite("Button02");
@@ -58,8 +56,7 @@ public class SmallPlayerLock : MonoBehaviour {
 	}
 
 	void Click(){
-		int coin = Manager.allCoins;
-		if(targerCount <= coin){
+		if(targerCount <= Manager.allCoins){
 			s_areYouSure._type = AreYouSure.type.group02Unlock;
 			// The cost is passed only when affordable; the not-enough dialog gets none.
 			s_areYouSure.SetTargerCount(targerCount);

@@ -68,32 +68,25 @@ public class StarsSetUp : MonoBehaviour {
 				case type.smallPlayer01:
 						// GetInt returns 0 for a missing key, so an unknown small player shows no
 						// stars.
-						int smallPlayer01Level = PlayerPrefs.GetInt ("smallPlayer01Level");
-						starCount = smallPlayer01Level;
+						starCount = PlayerPrefs.GetInt ("smallPlayer01Level");
 						break;
 				case type.smallPlayer02:
-						int smallPlayer02Level = PlayerPrefs.GetInt ("smallPlayer02Level");
-						starCount = smallPlayer02Level;
+						starCount = PlayerPrefs.GetInt ("smallPlayer02Level");
 						break;
 				case type.smallPlayer03:
-						int smallPlayer03Level = PlayerPrefs.GetInt ("smallPlayer03Level");
-						starCount = smallPlayer03Level;
+						starCount = PlayerPrefs.GetInt ("smallPlayer03Level");
 						break;
 				case type.smallPlayer04:
-						int smallPlayer04Level = PlayerPrefs.GetInt ("smallPlayer04Level");
-						starCount = smallPlayer04Level;
+						starCount = PlayerPrefs.GetInt ("smallPlayer04Level");
 						break;
 				case type.smallPlayer05:
-						int smallPlayer05Level = PlayerPrefs.GetInt ("smallPlayer05Level");
-						starCount = smallPlayer05Level;
+						starCount = PlayerPrefs.GetInt ("smallPlayer05Level");
 						break;
 				case type.smallPlayer06:
-						int smallPlayer06Level = PlayerPrefs.GetInt ("smallPlayer06Level");
-						starCount = smallPlayer06Level;
+						starCount = PlayerPrefs.GetInt ("smallPlayer06Level");
 						break;
 				case type.smallPlayer07:
-						int smallPlayer07Level = PlayerPrefs.GetInt ("smallPlayer07Level");
-						starCount = smallPlayer07Level;
+						starCount = PlayerPrefs.GetInt ("smallPlayer07Level");
 						break;
 				}
 		}

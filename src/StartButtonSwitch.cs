@@ -19,11 +19,9 @@ public class StartButtonSwitch : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        float myPower = Manager.power;
-
         // At power 1 or below the button shows the low-power label and the "ButtonRed" sprite;
         // both sprite names must exist in the tk2d collection.
-        if (myPower <= 1)
+        if (Manager.power <= 1)
         {
             lowPower.SetActive(true);
             letUsGo.SetActive(false);

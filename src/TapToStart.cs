@@ -20,8 +20,7 @@ public class TapToStart : MonoBehaviour {
 
 	void Click () {
 		// Power of 1 or less loads the menu instead of a level.
-		float power = Manager.power;
-		if(power <= 1){
+		if(Manager.power <= 1){
 			loading.StartLoading();
 			loading._type = LoadingCamera.type.loadMenu;
 		}else{
