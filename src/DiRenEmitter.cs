@@ -54,7 +54,7 @@ public class DiRenEmitter : MonoBehaviour {
 		switch(state){
 			case 0:EmitterState();break;
 			case 1:Wait();break;
-			case 2:;break;		
+			case 2:break;		
 		}
 	}
 	
