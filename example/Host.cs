@@ -73,16 +73,16 @@ public static class Host
 	static void Drag(float x)
 	{
 		var start = new Vector2(Screen.width / 2f, Screen.height / 4f);
-		Engine.Touch(1, true, false);
+		Engine.Touch(1, true);
 		EasyTouch.Drag(0, start, start);
 		Engine.Frame();
 		for (int i = 1; i <= 90; i++)
 		{
-			Engine.Touch(1, false, false);
+			Engine.Touch(1, false);
 			EasyTouch.Drag(1, start, new Vector2(start.x + (x - start.x) * Math.Min(1, i / 15f), start.y));
 			Engine.Frame();
 		}
-		Engine.Touch(0, false, true);
+		Engine.Touch(0, false);
 		EasyTouch.Drag(2, start, new Vector2(x, start.y));
 		Engine.Frame();
 	}

@@ -27,7 +27,7 @@ namespace UnityEngine
 		static float fixedTime;
 		internal static readonly HashSet<string> keys = new HashSet<string>();
 		internal static int touches;
-		internal static bool mouseDown, mouseUp;
+		internal static bool mouseDown;
 		public const float FrameStep = 1f / 60f, FixedStep = 0.02f;
 
 		public static IEnumerable<GameObject> Objects => objects.ToArray();
@@ -37,8 +37,8 @@ namespace UnityEngine
 		/// <summary>Key K is down for the next frame.</summary>
 		public static void Key(string key) { keys.Add(key); }
 
-		/// <summary>Touch count and left mouse button edges for the next frames.</summary>
-		public static void Touch(int count, bool down, bool up) { touches = count; mouseDown = down; mouseUp = up; }
+		/// <summary>Touch count and whether the left mouse button went down, for the next frames.</summary>
+		public static void Touch(int count, bool down) { touches = count; mouseDown = down; }
 
 		public static void Frame()
 		{
@@ -62,7 +62,7 @@ namespace UnityEngine
 			Time.deltaTime = FrameStep * Time.timeScale;
 			foreach (var c in Live()) if (Runs(c)) Call(c, "Update");
 			keys.Clear();
-			mouseDown = mouseUp = false;
+			mouseDown = false;
 			if (pendingLevel != null) Load();
 		}
 
@@ -608,7 +608,6 @@ namespace UnityEngine
 		/// <summary>As on a phone, a held touch counts as the left button held.</summary>
 		public static bool GetMouseButton(int button) { return button == 0 && Engine.touches > 0; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && Engine.mouseDown; }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && Engine.mouseUp; }
 		public static int touchCount => Engine.touches;
 	}
 
